@@ -1,0 +1,333 @@
+namespace LorsaZa
+{
+    partial class F_TypySprawozdan
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F_TypySprawozdan));
+            this.dgMain = new System.Windows.Forms.DataGridView();
+            this.bindingNavi = new System.Windows.Forms.BindingNavigator(this.components);
+            this.bindingNavigatorCount = new System.Windows.Forms.ToolStripLabel();
+            this.bindingNaviMoveFirst = new System.Windows.Forms.ToolStripButton();
+            this.sep1 = new System.Windows.Forms.ToolStripSeparator();
+            this.bindingNaviMovePrevious = new System.Windows.Forms.ToolStripButton();
+            this.bindingNaviPosition = new System.Windows.Forms.ToolStripTextBox();
+            this.sep2 = new System.Windows.Forms.ToolStripSeparator();
+            this.bindingNaviMoveNext = new System.Windows.Forms.ToolStripButton();
+            this.bindingNavigatorMoveLastItem = new System.Windows.Forms.ToolStripButton();
+            this.sep3 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnFilter = new System.Windows.Forms.ToolStripButton();
+            this.btnExportToCSV = new System.Windows.Forms.ToolStripButton();
+            this.btnZmienStatus = new System.Windows.Forms.ToolStripSplitButton();
+            this.mnuZmienNaInne = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuZmienNaTBS = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuZmienNaGmine = new System.Windows.Forms.ToolStripMenuItem();
+            this.sep5 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnExit = new System.Windows.Forms.ToolStripButton();
+            this.sep6 = new System.Windows.Forms.ToolStripSeparator();
+            this.lblSprawozdanie = new System.Windows.Forms.ToolStripLabel();
+            this.cbTyp = new System.Windows.Forms.ToolStripComboBox();
+            this.dgcTyp = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcNazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).BeginInit();
+            this.bindingNavi.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dgMain
+            // 
+            this.dgMain.AllowUserToAddRows = false;
+            this.dgMain.AllowUserToDeleteRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.dgMain.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgMain.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgcTyp,
+            this.dgcNazwa});
+            this.dgMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgMain.Location = new System.Drawing.Point(0, 25);
+            this.dgMain.Name = "dgMain";
+            this.dgMain.ReadOnly = true;
+            this.dgMain.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgMain.Size = new System.Drawing.Size(742, 393);
+            this.dgMain.TabIndex = 10;
+            // 
+            // bindingNavi
+            // 
+            this.bindingNavi.AddNewItem = null;
+            this.bindingNavi.CountItem = this.bindingNavigatorCount;
+            this.bindingNavi.CountItemFormat = "z {0}";
+            this.bindingNavi.DeleteItem = null;
+            this.bindingNavi.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.bindingNaviMoveFirst,
+            this.sep1,
+            this.bindingNaviMovePrevious,
+            this.bindingNaviPosition,
+            this.bindingNavigatorCount,
+            this.sep2,
+            this.bindingNaviMoveNext,
+            this.bindingNavigatorMoveLastItem,
+            this.sep3,
+            this.btnFilter,
+            this.btnExportToCSV,
+            this.btnZmienStatus,
+            this.sep5,
+            this.btnExit,
+            this.sep6,
+            this.lblSprawozdanie,
+            this.cbTyp});
+            this.bindingNavi.Location = new System.Drawing.Point(0, 0);
+            this.bindingNavi.MoveFirstItem = this.bindingNaviMoveFirst;
+            this.bindingNavi.MoveLastItem = this.bindingNavigatorMoveLastItem;
+            this.bindingNavi.MoveNextItem = this.bindingNaviMoveNext;
+            this.bindingNavi.MovePreviousItem = this.bindingNaviMovePrevious;
+            this.bindingNavi.Name = "bindingNavi";
+            this.bindingNavi.PositionItem = this.bindingNaviPosition;
+            this.bindingNavi.Size = new System.Drawing.Size(742, 25);
+            this.bindingNavi.TabIndex = 9;
+            this.bindingNavi.Text = "Nawigacja";
+            // 
+            // bindingNavigatorCount
+            // 
+            this.bindingNavigatorCount.Name = "bindingNavigatorCount";
+            this.bindingNavigatorCount.Size = new System.Drawing.Size(29, 22);
+            this.bindingNavigatorCount.Text = "z {0}";
+            this.bindingNavigatorCount.ToolTipText = "Całkowita liczba rekordów";
+            // 
+            // bindingNaviMoveFirst
+            // 
+            this.bindingNaviMoveFirst.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMoveFirst.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMoveFirst.Image")));
+            this.bindingNaviMoveFirst.Name = "bindingNaviMoveFirst";
+            this.bindingNaviMoveFirst.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMoveFirst.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMoveFirst.Text = "Pierwszy rekord";
+            // 
+            // sep1
+            // 
+            this.sep1.Name = "sep1";
+            this.sep1.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bindingNaviMovePrevious
+            // 
+            this.bindingNaviMovePrevious.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMovePrevious.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMovePrevious.Image")));
+            this.bindingNaviMovePrevious.Name = "bindingNaviMovePrevious";
+            this.bindingNaviMovePrevious.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMovePrevious.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMovePrevious.Text = "Poprzedni rekord";
+            // 
+            // bindingNaviPosition
+            // 
+            this.bindingNaviPosition.AccessibleName = "Position";
+            this.bindingNaviPosition.AutoSize = false;
+            this.bindingNaviPosition.Name = "bindingNaviPosition";
+            this.bindingNaviPosition.Size = new System.Drawing.Size(67, 23);
+            this.bindingNaviPosition.Text = "0";
+            this.bindingNaviPosition.ToolTipText = "Bieżąca pozycja";
+            // 
+            // sep2
+            // 
+            this.sep2.Name = "sep2";
+            this.sep2.Size = new System.Drawing.Size(6, 25);
+            // 
+            // bindingNaviMoveNext
+            // 
+            this.bindingNaviMoveNext.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNaviMoveNext.Image = ((System.Drawing.Image)(resources.GetObject("bindingNaviMoveNext.Image")));
+            this.bindingNaviMoveNext.Name = "bindingNaviMoveNext";
+            this.bindingNaviMoveNext.RightToLeftAutoMirrorImage = true;
+            this.bindingNaviMoveNext.Size = new System.Drawing.Size(23, 22);
+            this.bindingNaviMoveNext.Text = "Następny rekord";
+            this.bindingNaviMoveNext.ToolTipText = "Następny rekord";
+            // 
+            // bindingNavigatorMoveLastItem
+            // 
+            this.bindingNavigatorMoveLastItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bindingNavigatorMoveLastItem.Image = ((System.Drawing.Image)(resources.GetObject("bindingNavigatorMoveLastItem.Image")));
+            this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
+            this.bindingNavigatorMoveLastItem.RightToLeftAutoMirrorImage = true;
+            this.bindingNavigatorMoveLastItem.Size = new System.Drawing.Size(23, 22);
+            this.bindingNavigatorMoveLastItem.Text = "Ostatni rekord";
+            // 
+            // sep3
+            // 
+            this.sep3.Name = "sep3";
+            this.sep3.Size = new System.Drawing.Size(6, 25);
+            // 
+            // btnFilter
+            // 
+            this.btnFilter.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnFilter.Image = ((System.Drawing.Image)(resources.GetObject("btnFilter.Image")));
+            this.btnFilter.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnFilter.Name = "btnFilter";
+            this.btnFilter.Size = new System.Drawing.Size(23, 22);
+            this.btnFilter.Text = "Filtruj dane";
+            this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
+            // 
+            // btnExportToCSV
+            // 
+            this.btnExportToCSV.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnExportToCSV.Image = ((System.Drawing.Image)(resources.GetObject("btnExportToCSV.Image")));
+            this.btnExportToCSV.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnExportToCSV.Name = "btnExportToCSV";
+            this.btnExportToCSV.Size = new System.Drawing.Size(23, 22);
+            this.btnExportToCSV.Text = "Eksportuj dane do CSV";
+            this.btnExportToCSV.Click += new System.EventHandler(this.tbExportCSV_Click);
+            // 
+            // btnZmienStatus
+            // 
+            this.btnZmienStatus.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnZmienStatus.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuZmienNaInne,
+            this.mnuZmienNaTBS,
+            this.mnuZmienNaGmine});
+            this.btnZmienStatus.Image = ((System.Drawing.Image)(resources.GetObject("btnZmienStatus.Image")));
+            this.btnZmienStatus.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnZmienStatus.Name = "btnZmienStatus";
+            this.btnZmienStatus.Size = new System.Drawing.Size(32, 22);
+            this.btnZmienStatus.Text = "Zmień status fiskalny składnika";
+            // 
+            // mnuZmienNaInne
+            // 
+            this.mnuZmienNaInne.Name = "mnuZmienNaInne";
+            this.mnuZmienNaInne.Size = new System.Drawing.Size(162, 22);
+            this.mnuZmienNaInne.Text = "Zmień na inne";
+            this.mnuZmienNaInne.Click += new System.EventHandler(this.mnuZmienNaInne_Click);
+            // 
+            // mnuZmienNaTBS
+            // 
+            this.mnuZmienNaTBS.Name = "mnuZmienNaTBS";
+            this.mnuZmienNaTBS.Size = new System.Drawing.Size(162, 22);
+            this.mnuZmienNaTBS.Text = "Zmień na TBS";
+            this.mnuZmienNaTBS.Click += new System.EventHandler(this.mnuZmienNaTBS_Click);
+            // 
+            // mnuZmienNaGmine
+            // 
+            this.mnuZmienNaGmine.Name = "mnuZmienNaGmine";
+            this.mnuZmienNaGmine.Size = new System.Drawing.Size(162, 22);
+            this.mnuZmienNaGmine.Text = "Zmień na Gminę";
+            this.mnuZmienNaGmine.Click += new System.EventHandler(this.mnuZmienNaGmine_Click);
+            // 
+            // sep5
+            // 
+            this.sep5.Name = "sep5";
+            this.sep5.Size = new System.Drawing.Size(6, 25);
+            // 
+            // btnExit
+            // 
+            this.btnExit.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.btnExit.Image = ((System.Drawing.Image)(resources.GetObject("btnExit.Image")));
+            this.btnExit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(23, 22);
+            this.btnExit.Text = "Zamknij okno";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // sep6
+            // 
+            this.sep6.Name = "sep6";
+            this.sep6.Size = new System.Drawing.Size(6, 25);
+            // 
+            // lblSprawozdanie
+            // 
+            this.lblSprawozdanie.Name = "lblSprawozdanie";
+            this.lblSprawozdanie.Size = new System.Drawing.Size(83, 22);
+            this.lblSprawozdanie.Text = "Sprawozdanie:";
+            // 
+            // cbTyp
+            // 
+            this.cbTyp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbTyp.Items.AddRange(new object[] {
+            "inne ",
+            "TBS",
+            "Gmina"});
+            this.cbTyp.Name = "cbTyp";
+            this.cbTyp.Size = new System.Drawing.Size(139, 25);
+            this.cbTyp.SelectedIndexChanged += new System.EventHandler(this.cbTyp_SelectedIndexChanged);
+            // 
+            // dgcTyp
+            // 
+            this.dgcTyp.DataPropertyName = "Typ";
+            this.dgcTyp.FillWeight = 120F;
+            this.dgcTyp.HeaderText = "Typ";
+            this.dgcTyp.Name = "dgcTyp";
+            this.dgcTyp.ReadOnly = true;
+            this.dgcTyp.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgcTyp.Width = 120;
+            // 
+            // dgcNazwa
+            // 
+            this.dgcNazwa.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcNazwa.DataPropertyName = "Nazwa";
+            this.dgcNazwa.HeaderText = "Nazwa";
+            this.dgcNazwa.Name = "dgcNazwa";
+            this.dgcNazwa.ReadOnly = true;
+            // 
+            // F_TypySprawozdan
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(742, 418);
+            this.Controls.Add(this.dgMain);
+            this.Controls.Add(this.bindingNavi);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
+            this.Name = "F_TypySprawozdan";
+            this.Text = "Przyporządkowanie typu sprawozdania";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_TypySprawozdan_FormClosed);
+            this.Load += new System.EventHandler(this.F_TypySprawozdan_Load);
+            this.Shown += new System.EventHandler(this.F_TypySprawozdan_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_TypySprawozdan_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).EndInit();
+            this.bindingNavi.ResumeLayout(false);
+            this.bindingNavi.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.DataGridView dgMain;
+        private System.Windows.Forms.BindingNavigator bindingNavi;
+        private System.Windows.Forms.ToolStripLabel bindingNavigatorCount;
+        private System.Windows.Forms.ToolStripButton bindingNaviMoveFirst;
+        private System.Windows.Forms.ToolStripSeparator sep1;
+        private System.Windows.Forms.ToolStripButton bindingNaviMovePrevious;
+        private System.Windows.Forms.ToolStripTextBox bindingNaviPosition;
+        private System.Windows.Forms.ToolStripSeparator sep2;
+        private System.Windows.Forms.ToolStripButton bindingNaviMoveNext;
+        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveLastItem;
+        private System.Windows.Forms.ToolStripSeparator sep3;
+        private System.Windows.Forms.ToolStripButton btnFilter;
+        private System.Windows.Forms.ToolStripButton btnExportToCSV;
+        private System.Windows.Forms.ToolStripSeparator sep5;
+        private System.Windows.Forms.ToolStripButton btnExit;
+        private System.Windows.Forms.ToolStripSeparator sep6;
+        private System.Windows.Forms.ToolStripLabel lblSprawozdanie;
+        private System.Windows.Forms.ToolStripComboBox cbTyp;
+        private System.Windows.Forms.ToolStripSplitButton btnZmienStatus;
+        private System.Windows.Forms.ToolStripMenuItem mnuZmienNaInne;
+        private System.Windows.Forms.ToolStripMenuItem mnuZmienNaTBS;
+        private System.Windows.Forms.ToolStripMenuItem mnuZmienNaGmine;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcTyp;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcNazwa;
+    }
+}
