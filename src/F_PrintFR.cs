@@ -4,10 +4,8 @@ using System.Data;
 using System.IO;
 using FastReport;
 using FastReport.Export;
-using FastReport.Export.Email;
 using FastReport.Export.Pdf;
 using gReGNETTools;
-using gReGNETTools.Drawing;
 
 namespace LorsaZa
 {
