@@ -30,7 +30,14 @@ namespace LorsaZa.Tests
                     {
                         FieldInfo msg = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         Texts.Add(msg == null ? f.Text : (f.Text == "" ? "" : f.Text + ": ") + msg.GetValue(f));
-                        f.BeginInvoke(this.answers.Count > 0 ? this.answers.Dequeue() : Ok, f);
+                        Action<Form> answer = this.answers.Count > 0 ? this.answers.Dequeue() : Ok;
+                        f.BeginInvoke((Action)delegate
+                        {
+                            // An answer that does not fit the window (a failing job) closes it,
+                            // so the test fails instead of waiting.
+                            try { answer(f); }
+                            catch (Exception e) { Texts.Add(e.Message); Cancel(f); }
+                        });
                     }
             };
             timer.Start();

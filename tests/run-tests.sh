@@ -12,7 +12,7 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/14331) 2>/dev/null; then
   for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/14331) 2>/dev/null && break; sleep 0.2; done
 fi
 set +e
-XDG_CONFIG_HOME="$WORK" HOME="$WORK" MONO_IOMAP=all xvfb-run -a mono tests/bin/Debug/net48/xunit.console.exe \
+XDG_CONFIG_HOME="$WORK" HOME="$WORK" MONO_IOMAP=all timeout 900 xvfb-run -a mono tests/bin/Debug/net48/xunit.console.exe \
   tests/bin/Debug/net48/LorsaZa.Tests.dll -parallel none -noshadow -xml "$WORK/results.xml"
 RC=$?
 python3 -c "import sys,xml.etree.ElementTree as E; a=E.parse(sys.argv[1]).getroot().find('assembly'); print(a.get('passed'),'passed,',a.get('failed'),'failed')" "$WORK/results.xml" || RC=1
