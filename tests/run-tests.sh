@@ -5,10 +5,10 @@ set -e
 cd "$(dirname "$0")/.."
 dotnet build LorsaZa.slnx -nologo -v q
 WORK=$(mktemp -d)
+trap 'rm -rf "$WORK"; [ -z "$SQL_PID" ] || kill $SQL_PID' EXIT
 if ! (exec 3<>/dev/tcp/127.0.0.1/14331) 2>/dev/null; then
   dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port 14331 --db "$WORK/test.db" --schema src/Baza/LorsaZa.sql &
   SQL_PID=$!
-  trap 'kill $SQL_PID' EXIT
   for i in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/14331) 2>/dev/null && break; sleep 0.2; done
 fi
 set +e
