@@ -82,7 +82,7 @@ namespace LorsaZa.Tests
             Assert.Equal("Woda zimna", File.ReadAllLines(csv)[1].Split(';')[0]);
 
             Ui.Select(grid, column, "Woda zimna");
-            using (Modals m = new Modals(Modals.Ok))
+            using (new Modals(Modals.Ok))
                 Ui.Get<ToolStripButton>(f, "btnZmienStatus").PerformClick();
             Assert.Equal(new[] { "Kanalizacja" }, Ui.Rows(grid, column));
             Ui.Get<ToolStripComboBox>(f, "cbTypSkladnika").SelectedIndex = 1;

@@ -70,12 +70,8 @@ namespace gReGNETTools
                 if (s == null) sec.Add(s = new XElement("Setting", new XAttribute("key", keyValues[i])));
                 s.SetAttributeValue("value", keyValues[i + 1] ?? "");
             }
-            // Written to a temporary file first, so a reader never sees a half-written file.
             Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
-            string tmp = FilePath + "." + Guid.NewGuid().ToString("N") + ".tmp";
-            doc.Save(tmp);
-            if (File.Exists(FilePath)) File.Replace(tmp, FilePath, null);
-            else File.Move(tmp, FilePath);
+            doc.Save(FilePath);
         }
 
         public string GetGlobalAppSettingValue(string key, string defaultValue) { return Get(null, key, defaultValue); }
