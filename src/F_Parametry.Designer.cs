@@ -281,7 +281,7 @@ namespace LorsaZa
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.btnSave;
+            this.CancelButton = this.btnExit;
             this.ClientSize = new System.Drawing.Size(674, 388);
             this.Controls.Add(this.lbl1000);
             this.Controls.Add(this.lbl300);

@@ -147,10 +147,11 @@ namespace LorsaZa
             cbSzablon.Items.Clear();
             // The file name is used as a prefix. With rptFileName "R", both R.frx and R_kopia.frx
             // are listed.
-            foreach (string File in Directory.GetFiles(reportPath, rptFileName + "*.frx"))
-            {
-                cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(File));
-            }
+            if (Directory.Exists(reportPath))
+                foreach (string File in Directory.GetFiles(reportPath, rptFileName + "*.frx"))
+                {
+                    cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(File));
+                }
             // When no template file exists, the bare name is added anyway. This keeps the list
             // non-empty, so SelectedIndex 0 below is always valid.
             if (cbSzablon.Items.Count == 0)
@@ -166,7 +167,7 @@ namespace LorsaZa
             bool _bolOpen = false;
 
             if (cbSzablon.Text == "") { rptFileName = _iNrZest.ToString(); };
-            string reportName = System.IO.Path.Combine( reportPath, rptFileName + ".frx" );
+            string reportName = System.IO.Path.Combine( reportPath, (cbSzablon.Text == "" ? rptFileName : cbSzablon.Text) + ".frx" );
 
             // A missing .frx only stops Preview, Print and PDF. Design gets a new empty report
             // whose FileName points at the expected path, so the designer saves it where
@@ -249,8 +250,8 @@ namespace LorsaZa
 
             // _bolOpen is set only in the RejestSzczegolowy branch, and only when rows came back.
             // Every other zest value, and an empty result, ends with the "Brak danych" message and
-            // nothing is printed.
-            if (!_bolOpen)
+            // nothing is printed; Design still opens the designer.
+            if (!_bolOpen && typWydruku != TypWydruku.Design)
             {
                 MessageBox.Show("Brak danych do wydruku", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -327,8 +328,8 @@ namespace LorsaZa
             // system default printer.
             cbPrinters.Text = myPrntSettings.PrinterName;
 
-            // A failure to create the folder is ignored here. Directory.GetFiles in LoadTemplates
-            // then throws if the folder is still missing.
+            // A failure to create the folder is ignored here. LoadTemplates then lists only the
+            // bare report name.
             try
             {
                 Directory.CreateDirectory(reportPath);

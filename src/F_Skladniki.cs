@@ -94,6 +94,7 @@ namespace LorsaZa
 				// On a SQL error the grid is still rebound below, to an empty table.
 				MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error );
 			}
+			conn.Close();
 			
 			dgMain.AutoGenerateColumns = false;
 			dgMain.DataSource = bs;
@@ -215,7 +216,7 @@ namespace LorsaZa
 
 			if( Parametry.accelHash.ContainsKey( neededKey ) )
 			{
-				localKey = (Accelerators) Parametry.accelHash[e.KeyData];
+				localKey = (Accelerators) Parametry.accelHash[neededKey];
 				switch( localKey )
 				{
 					case gReGNETTools.Accelerators.Exit:

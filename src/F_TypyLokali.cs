@@ -65,6 +65,7 @@ namespace LorsaZa
                     , MessageBoxIcon.Error
                     );
             }
+            conn.Close();
 
             dgMain.AutoGenerateColumns = false;
             dgMain.DataSource = bs;
@@ -187,7 +188,7 @@ namespace LorsaZa
             // they reach the focused control.
             if (Parametry.accelHash.ContainsKey(ak))
             {
-                ac = (Accelerators)Parametry.accelHash[e.KeyData];
+                ac = (Accelerators)Parametry.accelHash[ak];
                 switch (ac)
                 {
                     case Accelerators.Exit:

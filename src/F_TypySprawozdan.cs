@@ -52,6 +52,7 @@ namespace LorsaZa
             {
                 MessageBox.Show(se.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+            conn.Close();
             dgMain.AutoGenerateColumns = false;
             dgMain.DataSource = bs;
             bindingNavi.BindingSource = bs;
@@ -171,9 +172,7 @@ namespace LorsaZa
             Accelerators acc = Accelerators.Unspecified;
             if (Parametry.accelHash.ContainsKey(key))
             {
-                // The lookup uses the raw KeyData while the ContainsKey check uses the
-                // AcceleratorKey wrapper.
-                acc = (Accelerators)Parametry.accelHash[e.KeyData];
+                acc = (Accelerators)Parametry.accelHash[key];
                 switch (acc)
                 {
                     case Accelerators.Exit:

@@ -11,7 +11,7 @@ namespace LorsaZa
     {
         /// <summary>
         /// Skróty klawiszowe formularzy: AcceleratorKey -> Accelerators. Formularze szukają w niej
-        /// zarówno przez AcceleratorKey, jak i przez samą wartość Keys.
+        /// przez AcceleratorKey.
         /// </summary>
         public static Hashtable accelHash = new Hashtable
         {

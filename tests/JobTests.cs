@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -58,6 +60,15 @@ namespace LorsaZa.Tests
             FormSettingStore store = new FormSettingStore("F_Parametry");
             Assert.Equal("ABC12345678", store.GetGlobalAppSettingValue("MainFiscalNo", ""));
             Assert.Equal("ABC87654321", store.GetGlobalAppSettingValue("CorrectFiscalNo", ""));
+
+            string typSpr = store.GetGlobalAppSettingValue("TypSpr", "");
+            using (new Modals(p =>
+            {
+                Ui.Get<ComboBox>(p, "cbTypSprawozdania").SelectedIndex = typSpr == "2" ? 1 : 2;
+                Ui.Call(p, "ProcessDialogKey", Keys.Escape);
+            }))
+                Ui.Open("Parametry drukarek fiskalnych...");
+            Assert.Equal(typSpr, store.GetGlobalAppSettingValue("TypSpr", ""));
         }
 
         /// <summary>Lists the Par of the combo, filters on part of a name, exports the grid and
@@ -71,6 +82,7 @@ namespace LorsaZa.Tests
             Form f = Ui.Open(menu);
             DataGridView grid = Ui.Get<DataGridView>(f, "dgMain");
             Assert.Equal(new[] { "Kanalizacja", "Woda zimna" }, Ui.Rows(grid, column));
+            Assert.Equal(ConnectionState.Closed, Ui.Get<SqlConnection>(f, "conn").State);
 
             using (new Modals(fb => { Ui.Get<TextBox>(fb, "tbValue").Text = "oda"; Modals.Ok(fb); }))
                 Ui.Get<ToolStripButton>(f, "btnFilter").PerformClick();
@@ -87,6 +99,8 @@ namespace LorsaZa.Tests
             Assert.Equal(new[] { "Kanalizacja" }, Ui.Rows(grid, column));
             Ui.Get<ToolStripComboBox>(f, "cbTypSkladnika").SelectedIndex = 1;
             Assert.Equal(new[] { "Czynsz", "Woda zimna" }, Ui.Rows(Ui.Get<DataGridView>(f, "dgMain"), column));
+            Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+            Assert.True(f.IsDisposed);
         }
 
         [Fact]
@@ -113,6 +127,7 @@ namespace LorsaZa.Tests
             Assert.Equal(1, cb.SelectedIndex);
             DataGridView grid = Ui.Get<DataGridView>(f, "dgMain");
             Assert.Equal(new[] { "M", "U" }, Ui.Rows(grid, "dgcTyp"));
+            Assert.Equal(ConnectionState.Closed, Ui.Get<SqlConnection>(f, "conn").State);
 
             Ui.Select(grid, "dgcTyp", "U");
             using (new Modals(Modals.Ok))
@@ -120,6 +135,8 @@ namespace LorsaZa.Tests
             Assert.Equal(new[] { "M" }, Ui.Rows(Ui.Get<DataGridView>(f, "dgMain"), "dgcTyp"));
             cb.SelectedIndex = 2;
             Assert.Equal(new[] { "U" }, Ui.Rows(Ui.Get<DataGridView>(f, "dgMain"), "dgcTyp"));
+            Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+            Assert.True(f.IsDisposed);
         }
 
         [Fact]
@@ -128,16 +145,36 @@ namespace LorsaZa.Tests
             Register.Seed();
             F_PrintFR f = Register.Open();
             List<string> rows = null;
-            string pdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
-            using (new Modals(t => { rows = Register.Rows(t); Modals.Ok(t); }, Modals.SaveAs(pdf)))
-                Ui.Get<Button>(f, "btnSaveToPDF").PerformClick();
+            string text = SaveToPdf(f, t => { rows = Register.Rows(t); Modals.Ok(t); });
 
             Assert.Equal(new[] { "EW/1 108 11" }, rows);
-            string text = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd();
             Assert.Contains("EW/1", text);
             Assert.Contains("Woda zimna", text);
             Assert.Contains("Rejon Północny", text);
             Assert.DoesNotContain("EW/2", text);
+
+            string templates = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Wzorce", "LorsaZa");
+            string copy = Path.Combine(templates, "RejestSzczegolowy_kopia.frx");
+            File.WriteAllText(copy, File.ReadAllText(Path.Combine(templates, "RejestSzczegolowy.frx")).Replace("Rejestr szczegółowy:", "Kopia rejestru:"));
+            try
+            {
+                Ui.Call(f, "LoadTemplates");
+                Ui.Get<ComboBox>(f, "cbSzablon").SelectedItem = "RejestSzczegolowy_kopia";
+                Assert.Contains("Kopia rejestru:", SaveToPdf(f, Modals.Ok));
+            }
+            finally
+            {
+                File.Delete(copy);
+            }
+        }
+
+        /// <summary>Saves the register to a PDF through "Zapisz do PDF" and gives its text.</summary>
+        private static string SaveToPdf(F_PrintFR f, Action<Form> review)
+        {
+            string pdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+            using (new Modals(review, Modals.SaveAs(pdf)))
+                Ui.Get<Button>(f, "btnSaveToPDF").PerformClick();
+            return Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd();
         }
 
         [Fact]

@@ -93,11 +93,8 @@ namespace LorsaZa.Tests
         }
 
         [Fact]
-        public void AcceleratorsAreFoundByKeyAndByRawKeysAndOtherKeysStayUnhandled()
+        public void AcceleratorsRunTheirActionAndOtherKeysStayUnhandled()
         {
-            Assert.True(Parametry.accelHash.ContainsKey(new AcceleratorKey(Keys.Control | Keys.F)));
-            Assert.Equal(Accelerators.Filter, Parametry.accelHash[Keys.Control | Keys.F]);
-
             Form f = Ui.Open("Typy lokali");
             KeyEventArgs other = new KeyEventArgs(Keys.F5);
             Ui.Call(f, "F_TypyLokali_KeyDown", f, other);
@@ -194,6 +191,7 @@ namespace LorsaZa.Tests
             F_PrintFR f = Register.Open();
             string name = "Rejest_" + Guid.NewGuid().ToString("N");
             f.ReportFileName = name;
+            Ui.Call(f, "LoadTemplates");
             using (Modals m = new Modals())
             {
                 Ui.Get<Button>(f, "btnPreview").PerformClick();

@@ -27,8 +27,7 @@ namespace gReGNETTools
 
         public override bool Equals(object obj)
         {
-            if (obj is AcceleratorKey) return ((AcceleratorKey)obj).keys == keys;
-            return obj is Keys && (Keys)obj == keys;
+            return obj is AcceleratorKey && ((AcceleratorKey)obj).keys == keys;
         }
 
         public override int GetHashCode() { return keys.GetHashCode(); }
