@@ -110,17 +110,15 @@ namespace LorsaZa
             }
 
             string modelVersion,modelType;
-            // Outputs are passed in the opposite order to the main printer test, and the empty
-            // check and display follow that order.
-            fLibCorrect.ReadModelType(out modelVersion, out modelType);
-            if (modelVersion.Equals(string.Empty))
+            fLibCorrect.ReadModelType(out modelType, out modelVersion);
+            if (modelType.Equals(string.Empty))
             {
                 tbPrinterStsCorrect.Text = "nie rozpoznano";
             }
             else
             {
                 detInfo = fLibCorrect.SendDeviceInfo(true);
-                tbPrinterStsCorrect.Text = string.Format("Model {0}, wersja {1}\r\nNr unikatowy {2}\r\nNr NIP {3}", modelVersion, modelType, detInfo.NrUnikatowy,detInfo.NrNIP);
+                tbPrinterStsCorrect.Text = string.Format("Model {0}, wersja {1}\r\nNr unikatowy {2}\r\nNr NIP {3}", modelType, modelVersion, detInfo.NrUnikatowy,detInfo.NrNIP);
                 CorrectNo = detInfo.NrUnikatowy;
 
             }
