@@ -86,14 +86,14 @@ namespace LorsaZa
 
         void FilterIt()
         {
-            F_FilterBuilderForm f_fb = new F_FilterBuilderForm();
-            f_fb.Fields4Filter = new string[] { "Nazwa" };
-            f_fb.FieldsNames = new string[] { "Nazwa" };
-            f_fb.Fields4FilterType = new string[] { "S" };
-            f_fb.DefaultField = "Nazwa";
-            f_fb.Location = new Point(Location.X + 20, Location.Y + 20);
-            f_fb.ShowDialog();
-            bs.Filter = f_fb.GetFiter();
+            F_FilterBuilderForm frmFilt = new F_FilterBuilderForm();
+            frmFilt.Fields4Filter = new string[] { "Nazwa" };
+            frmFilt.FieldsNames = new string[] { "Nazwa" };
+            frmFilt.Fields4FilterType = new string[] { "S" };
+            frmFilt.DefaultField = "Nazwa";
+            frmFilt.Location = new Point(Location.X + 20, Location.Y + 20);
+            frmFilt.ShowDialog();
+            bs.Filter = frmFilt.GetFiter();
         }
 
         #endregion
@@ -129,21 +129,21 @@ namespace LorsaZa
             if (MessageBox.Show("Czy zmienić status fiskalny zaznaczonych wierszy?", "Pyatnie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 Guid uidPoz;
-                F_ProgressForm f = new F_ProgressForm();
-                f.MaxProgressValue = dgMain.SelectedRows.Count;
-                f.InfoMsg = "Zmiana statusu fiskalnego typu lokalu";
-                foreach (DataGridViewRow r in dgMain.SelectedRows)
+                F_ProgressForm frmProgress = new F_ProgressForm();
+                frmProgress.MaxProgressValue = dgMain.SelectedRows.Count;
+                frmProgress.InfoMsg = "Zmiana statusu fiskalnego typu lokalu";
+                foreach (DataGridViewRow row in dgMain.SelectedRows)
                 {
                     // Reads the key from the bound DataRowView rather than from a cell, since no
                     // grid column shows UID.
-                    uidPoz = (Guid)((DataRowView)r.DataBoundItem)["UID"];
+                    uidPoz = (Guid)((DataRowView)row.DataBoundItem)["UID"];
                     // ~Par flips the status, so a row chosen twice flips twice and ends where it
                     // started. Each row is updated on its own, and rows done before a failure stay
                     // changed.
                     CommonInfo.ExecuteNonQuerySQL(String.Format("UPDATE czsTypyLokali SET Par=~Par WHERE UID='{0}'", uidPoz));
-                    f.StepProgress();
+                    frmProgress.StepProgress();
                 }
-                f.Close();
+                frmProgress.Close();
                 // After the flip the changed rows no longer match the combo's status, so the
                 // reload drops them from the list.
                 LoadData(Guid.Empty);
@@ -181,15 +181,15 @@ namespace LorsaZa
         private void F_TypyLokali_KeyDown(object sender, KeyEventArgs e)
         {
             e.Handled = false;
-            AcceleratorKey ak = new AcceleratorKey(e.KeyData);
-            Accelerators ac = Accelerators.Unspecified;
+            AcceleratorKey key = new AcceleratorKey(e.KeyData);
+            Accelerators acc = Accelerators.Unspecified;
 
             // Returns without setting Handled for keys that are not in the accelerator table, so
             // they reach the focused control.
-            if (Parametry.accelHash.ContainsKey(ak))
+            if (Parametry.accelHash.ContainsKey(key))
             {
-                ac = (Accelerators)Parametry.accelHash[ak];
-                switch (ac)
+                acc = (Accelerators)Parametry.accelHash[key];
+                switch (acc)
                 {
                     case Accelerators.Exit:
                         Close();

@@ -71,16 +71,16 @@ namespace LorsaZa
 
         private void FilterIt()
         {
-            F_FilterBuilderForm fb = new F_FilterBuilderForm();
-            fb.Fields4Filter = new string[] { "Nazwa"};
-            fb.FieldsNames = new string[] { "Nazwa"};
-            fb.Fields4FilterType = new string[] { "S"};
-            fb.DefaultField = "Nazwa";
-            fb.Location = new Point(Location.X + 20, Location.Y + 20);
-            fb.ShowDialog();
+            F_FilterBuilderForm frmFilt = new F_FilterBuilderForm();
+            frmFilt.Fields4Filter = new string[] { "Nazwa"};
+            frmFilt.FieldsNames = new string[] { "Nazwa"};
+            frmFilt.Fields4FilterType = new string[] { "S"};
+            frmFilt.DefaultField = "Nazwa";
+            frmFilt.Location = new Point(Location.X + 20, Location.Y + 20);
+            frmFilt.ShowDialog();
             // The filter applies to the current bs only, and whatever the dialog returns replaces
             // any earlier filter.
-            bs.Filter = fb.GetFiter();
+            bs.Filter = frmFilt.GetFiter();
         }
 
 
@@ -93,21 +93,21 @@ namespace LorsaZa
             }
             if (MessageBox.Show("Czy zmienić status fiskalny zaznaczonych wierszy?", "Pyatnie", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                F_ProgressForm Pf = new F_ProgressForm();
-                Pf.MaxProgressValue = dgMain.SelectedRows.Count;
-                Pf.InfoMsg = "Zmiana statusu przynależności sprawozdania";
-                foreach (DataGridViewRow dr in dgMain.SelectedRows)
+                F_ProgressForm frmProgress = new F_ProgressForm();
+                frmProgress.MaxProgressValue = dgMain.SelectedRows.Count;
+                frmProgress.InfoMsg = "Zmiana statusu przynależności sprawozdania";
+                foreach (DataGridViewRow row in dgMain.SelectedRows)
                 {
                     // The row is read through its bound DataRowView, so the value comes from the
                     // data table, not from the displayed cell text.
-                    string typ = (string)((DataRowView)dr.DataBoundItem)["typ"];
+                    string typ = (string)((DataRowView)row.DataBoundItem)["typ"];
                     // Apostrophes in Typ are doubled so a value like O'x stays inside the SQL
                     // string literal; one UPDATE runs per selected row, so rows already updated
                     // stay changed if a later call fails.
                     CommonInfo.ExecuteNonQuerySQL(string.Format("UPDATE czsTypySprawozdan SET GM={0} WHERE Typ='{1}'", typSpr, typ == null ? null : typ.Replace("'", "''")));
-                    Pf.StepProgress();
+                    frmProgress.StepProgress();
                 }
-                Pf.Close();
+                frmProgress.Close();
                 LoadData(string.Empty);
             }
         }
