@@ -35,7 +35,7 @@ namespace LorsaZa
 		private System.Windows.Forms.ToolStripSeparator sep5;
 		private System.Windows.Forms.ToolStripButton btnExit;
 		private System.Windows.Forms.ToolStripSeparator sep6;
-		private System.Windows.Forms.ToolStripLabel lblPokazZamowienia;
+		private System.Windows.Forms.ToolStripLabel lblTypSkladnika;
 		private System.Windows.Forms.ToolStripComboBox cbTypSkladnika;
 		private System.Windows.Forms.DataGridViewTextBoxColumn dgcNazwa;
 		private System.Windows.Forms.DataGridViewTextBoxColumn dgcJM;
@@ -280,7 +280,7 @@ namespace LorsaZa
 			this.sep5 = new System.Windows.Forms.ToolStripSeparator();
 			this.btnExit = new System.Windows.Forms.ToolStripButton();
 			this.sep6 = new System.Windows.Forms.ToolStripSeparator();
-			this.lblPokazZamowienia = new System.Windows.Forms.ToolStripLabel();
+			this.lblTypSkladnika = new System.Windows.Forms.ToolStripLabel();
 			this.cbTypSkladnika = new System.Windows.Forms.ToolStripComboBox();
 			this.dgcNazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.dgcJM = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -333,7 +333,7 @@ namespace LorsaZa
             this.sep5,
             this.btnExit,
             this.sep6,
-            this.lblPokazZamowienia,
+            this.lblTypSkladnika,
             this.cbTypSkladnika});
 			this.bindingNavi.Location = new System.Drawing.Point(0, 0);
 			this.bindingNavi.MoveFirstItem = this.bindingNaviMoveFirst;
@@ -464,11 +464,11 @@ namespace LorsaZa
 			this.sep6.Name = "sep6";
 			this.sep6.Size = new System.Drawing.Size(6, 25);
 			// 
-			// lblPokazZamowienia
+			// lblTypSkladnika
 			// 
-			this.lblPokazZamowienia.Name = "lblPokazZamowienia";
-			this.lblPokazZamowienia.Size = new System.Drawing.Size(82, 22);
-			this.lblPokazZamowienia.Text = "Typ składnika:";
+			this.lblTypSkladnika.Name = "lblTypSkladnika";
+			this.lblTypSkladnika.Size = new System.Drawing.Size(82, 22);
+			this.lblTypSkladnika.Text = "Typ składnika:";
 			// 
 			// cbTypSkladnika
 			// 

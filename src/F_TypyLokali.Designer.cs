@@ -45,8 +45,8 @@ namespace LorsaZa {
             this.sep5 = new System.Windows.Forms.ToolStripSeparator();
             this.btnExit = new System.Windows.Forms.ToolStripButton();
             this.sep6 = new System.Windows.Forms.ToolStripSeparator();
-            this.lblPokazZamowienia = new System.Windows.Forms.ToolStripLabel();
-            this.cbTypSkladnika = new System.Windows.Forms.ToolStripComboBox();
+            this.lblTypLokalu = new System.Windows.Forms.ToolStripLabel();
+            this.cbTypLokalu = new System.Windows.Forms.ToolStripComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.dgMain)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).BeginInit();
             this.bindingNavi.SuspendLayout();
@@ -111,8 +111,8 @@ namespace LorsaZa {
             this.sep5,
             this.btnExit,
             this.sep6,
-            this.lblPokazZamowienia,
-            this.cbTypSkladnika});
+            this.lblTypLokalu,
+            this.cbTypLokalu});
             this.bindingNavi.Location = new System.Drawing.Point(0, 0);
             this.bindingNavi.MoveFirstItem = this.bindingNaviMoveFirst;
             this.bindingNavi.MoveLastItem = this.bindingNavigatorMoveLastItem;
@@ -242,21 +242,21 @@ namespace LorsaZa {
             this.sep6.Name = "sep6";
             this.sep6.Size = new System.Drawing.Size(6, 25);
             // 
-            // lblPokazZamowienia
+            // lblTypLokalu
             // 
-            this.lblPokazZamowienia.Name = "lblPokazZamowienia";
-            this.lblPokazZamowienia.Size = new System.Drawing.Size(65, 22);
-            this.lblPokazZamowienia.Text = "Typ lokalu:";
+            this.lblTypLokalu.Name = "lblTypLokalu";
+            this.lblTypLokalu.Size = new System.Drawing.Size(65, 22);
+            this.lblTypLokalu.Text = "Typ lokalu:";
             // 
-            // cbTypSkladnika
+            // cbTypLokalu
             // 
-            this.cbTypSkladnika.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbTypSkladnika.Items.AddRange(new object[] {
+            this.cbTypLokalu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbTypLokalu.Items.AddRange(new object[] {
             "niefiskalny",
             "fiskalny"});
-            this.cbTypSkladnika.Name = "cbTypSkladnika";
-            this.cbTypSkladnika.Size = new System.Drawing.Size(139, 25);
-            this.cbTypSkladnika.SelectedIndexChanged += new System.EventHandler(this.cbTypSkladnika_SelectedIndexChanged);
+            this.cbTypLokalu.Name = "cbTypLokalu";
+            this.cbTypLokalu.Size = new System.Drawing.Size(139, 25);
+            this.cbTypLokalu.SelectedIndexChanged += new System.EventHandler(this.cbTypLokalu_SelectedIndexChanged);
             // 
             // F_TypyLokali
             // 
@@ -304,7 +304,7 @@ namespace LorsaZa {
         private System.Windows.Forms.ToolStripSeparator sep5;
         private System.Windows.Forms.ToolStripButton btnExit;
         private System.Windows.Forms.ToolStripSeparator sep6;
-        private System.Windows.Forms.ToolStripLabel lblPokazZamowienia;
-        private System.Windows.Forms.ToolStripComboBox cbTypSkladnika;
+        private System.Windows.Forms.ToolStripLabel lblTypLokalu;
+        private System.Windows.Forms.ToolStripComboBox cbTypLokalu;
     }
 }

@@ -24,7 +24,7 @@ namespace LorsaZa
             frmSettings = new FormSettingStore(this.Name);
             // Selecting index 0 here raises SelectedIndexChanged, so the first load happens inside
             // the constructor, before Load loads again.
-            cbTypSkladnika.SelectedIndex = 0;
+            cbTypLokalu.SelectedIndex = 0;
             CommonInfo.DataGridDoubleBuffered(dgMain, true);
             dgMain.DataSource = bs;
             dgMain.AutoGenerateColumns = false;
@@ -49,7 +49,7 @@ namespace LorsaZa
 
                 // The combo index doubles as the Par value: index 0 ("niefiskalny") lists rows
                 // with Par=0, index 1 ("fiskalny") rows with Par=1.
-                SqlCommand cmd = new SqlCommand(String.Format("select UID, Nazwa, Par from czsTypyLokali where Par={0}", cbTypSkladnika.SelectedIndex), conn);
+                SqlCommand cmd = new SqlCommand(String.Format("select UID, Nazwa, Par from czsTypyLokali where Par={0}", cbTypLokalu.SelectedIndex), conn);
                 conn.Open();
                 da = new SqlDataAdapter(cmd);
                 // AddWithKey brings in the primary key, which lets bs.Find locate a row by UID.
@@ -152,7 +152,7 @@ namespace LorsaZa
         }
         #endregion
 
-        private void cbTypSkladnika_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbTypLokalu_SelectedIndexChanged(object sender, EventArgs e)
         {
             LoadData(Guid.Empty);
         }

@@ -73,7 +73,7 @@ namespace LorsaZa.Tests
 
         /// <summary>Lists the Par of the combo, filters on part of a name, exports the grid and
         /// flips the selected row, in F_Skladniki or F_TypyLokali.</summary>
-        private static void ListFilterExportFlip(string menu, string table, string column)
+        private static void ListFilterExportFlip(string menu, string table, string column, string combo)
         {
             Db.Exec("DELETE FROM " + table);
             foreach (var row in new[] { Tuple.Create("Kanalizacja", false), Tuple.Create("Woda zimna", false), Tuple.Create("Czynsz", true) })
@@ -97,7 +97,7 @@ namespace LorsaZa.Tests
             using (new Modals(Modals.Ok))
                 Ui.Get<ToolStripButton>(f, "btnZmienStatus").PerformClick();
             Assert.Equal(new[] { "Kanalizacja" }, Ui.Rows(grid, column));
-            Ui.Get<ToolStripComboBox>(f, "cbTypSkladnika").SelectedIndex = 1;
+            Ui.Get<ToolStripComboBox>(f, combo).SelectedIndex = 1;
             Assert.Equal(new[] { "Czynsz", "Woda zimna" }, Ui.Rows(Ui.Get<DataGridView>(f, "dgMain"), column));
             Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.Escape));
             Assert.True(f.IsDisposed);
@@ -106,13 +106,13 @@ namespace LorsaZa.Tests
         [Fact]
         public void SkladnikiListsFiltersExportsAndFlips()
         {
-            ListFilterExportFlip("Składniki do fiskalizacji", "cztSkladniki", "dgcNazwa");
+            ListFilterExportFlip("Składniki do fiskalizacji", "cztSkladniki", "dgcNazwa", "cbTypSkladnika");
         }
 
         [Fact]
         public void TypyLokaliListsFiltersExportsAndFlips()
         {
-            ListFilterExportFlip("Typy lokali", "czsTypyLokali", "dgcNazwa");
+            ListFilterExportFlip("Typy lokali", "czsTypyLokali", "dgcNazwa", "cbTypLokalu");
         }
 
         [Fact]
