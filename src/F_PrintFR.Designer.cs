@@ -29,14 +29,14 @@ namespace LorsaZa
             this.frReport = new FastReport.Report();
             this.dlgSave = new System.Windows.Forms.SaveFileDialog();
             this.panParameters = new System.Windows.Forms.Panel();
-            this.pamPicture = new System.Windows.Forms.Panel();
+            this.panPicture = new System.Windows.Forms.Panel();
             this.pictureBox = new System.Windows.Forms.PictureBox();
             this.panStatus = new System.Windows.Forms.Panel();
             this.cbStatus = new System.Windows.Forms.ComboBox();
-            this.lblStatusZamowienia = new System.Windows.Forms.Label();
+            this.lblStatus = new System.Windows.Forms.Label();
             this.panZakresDat = new System.Windows.Forms.Panel();
             this.dtpDoDnia = new System.Windows.Forms.DateTimePicker();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblDoDnia = new System.Windows.Forms.Label();
             this.lblOdDnia = new System.Windows.Forms.Label();
             this.dtpOdDnia = new System.Windows.Forms.DateTimePicker();
             this.panWersja = new System.Windows.Forms.Panel();
@@ -55,7 +55,7 @@ namespace LorsaZa
             this.panBottom.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.frReport)).BeginInit();
             this.panParameters.SuspendLayout();
-            this.pamPicture.SuspendLayout();
+            this.panPicture.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             this.panStatus.SuspendLayout();
             this.panZakresDat.SuspendLayout();
@@ -165,7 +165,7 @@ namespace LorsaZa
             // panParameters
             // 
             this.panParameters.AutoScroll = true;
-            this.panParameters.Controls.Add(this.pamPicture);
+            this.panParameters.Controls.Add(this.panPicture);
             this.panParameters.Controls.Add(this.panStatus);
             this.panParameters.Controls.Add(this.panZakresDat);
             this.panParameters.Controls.Add(this.panWersja);
@@ -175,14 +175,14 @@ namespace LorsaZa
             this.panParameters.Size = new System.Drawing.Size(759, 270);
             this.panParameters.TabIndex = 1;
             // 
-            // pamPicture
+            // panPicture
             // 
-            this.pamPicture.Controls.Add(this.pictureBox);
-            this.pamPicture.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pamPicture.Location = new System.Drawing.Point(0, 84);
-            this.pamPicture.Name = "pamPicture";
-            this.pamPicture.Size = new System.Drawing.Size(759, 186);
-            this.pamPicture.TabIndex = 5;
+            this.panPicture.Controls.Add(this.pictureBox);
+            this.panPicture.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panPicture.Location = new System.Drawing.Point(0, 84);
+            this.panPicture.Name = "panPicture";
+            this.panPicture.Size = new System.Drawing.Size(759, 186);
+            this.panPicture.TabIndex = 5;
             // 
             // pictureBox
             // 
@@ -199,7 +199,7 @@ namespace LorsaZa
             // panStatus
             // 
             this.panStatus.Controls.Add(this.cbStatus);
-            this.panStatus.Controls.Add(this.lblStatusZamowienia);
+            this.panStatus.Controls.Add(this.lblStatus);
             this.panStatus.Dock = System.Windows.Forms.DockStyle.Top;
             this.panStatus.Location = new System.Drawing.Point(0, 56);
             this.panStatus.Name = "panStatus";
@@ -221,19 +221,19 @@ namespace LorsaZa
             this.cbStatus.TabIndex = 16;
             this.cbStatus.ValueMember = "ID";
             // 
-            // lblStatusZamowienia
+            // lblStatus
             // 
-            this.lblStatusZamowienia.AutoSize = true;
-            this.lblStatusZamowienia.Location = new System.Drawing.Point(11, 8);
-            this.lblStatusZamowienia.Name = "lblStatusZamowienia";
-            this.lblStatusZamowienia.Size = new System.Drawing.Size(44, 15);
-            this.lblStatusZamowienia.TabIndex = 0;
-            this.lblStatusZamowienia.Text = "Status:";
+            this.lblStatus.AutoSize = true;
+            this.lblStatus.Location = new System.Drawing.Point(11, 8);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Size = new System.Drawing.Size(44, 15);
+            this.lblStatus.TabIndex = 0;
+            this.lblStatus.Text = "Status:";
             // 
             // panZakresDat
             // 
             this.panZakresDat.Controls.Add(this.dtpDoDnia);
-            this.panZakresDat.Controls.Add(this.label1);
+            this.panZakresDat.Controls.Add(this.lblDoDnia);
             this.panZakresDat.Controls.Add(this.lblOdDnia);
             this.panZakresDat.Controls.Add(this.dtpOdDnia);
             this.panZakresDat.Dock = System.Windows.Forms.DockStyle.Top;
@@ -252,14 +252,14 @@ namespace LorsaZa
             this.dtpDoDnia.Size = new System.Drawing.Size(98, 21);
             this.dtpDoDnia.TabIndex = 3;
             // 
-            // label1
+            // lblDoDnia
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(205, 7);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(24, 15);
-            this.label1.TabIndex = 2;
-            this.label1.Text = "do:";
+            this.lblDoDnia.AutoSize = true;
+            this.lblDoDnia.Location = new System.Drawing.Point(205, 7);
+            this.lblDoDnia.Name = "lblDoDnia";
+            this.lblDoDnia.Size = new System.Drawing.Size(24, 15);
+            this.lblDoDnia.TabIndex = 2;
+            this.lblDoDnia.Text = "do:";
             // 
             // lblOdDnia
             // 
@@ -398,7 +398,7 @@ namespace LorsaZa
             this.panBottom.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.frReport)).EndInit();
             this.panParameters.ResumeLayout(false);
-            this.pamPicture.ResumeLayout(false);
+            this.panPicture.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();
             this.panStatus.ResumeLayout(false);
             this.panStatus.PerformLayout();
@@ -425,7 +425,7 @@ namespace LorsaZa
         private System.Windows.Forms.Panel panParameters;
         private System.Windows.Forms.Panel panZakresDat;
         private System.Windows.Forms.DateTimePicker dtpDoDnia;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblDoDnia;
         private System.Windows.Forms.Label lblOdDnia;
         private System.Windows.Forms.DateTimePicker dtpOdDnia;
         private System.Windows.Forms.ComboBox cbKierowca;
@@ -438,10 +438,10 @@ namespace LorsaZa
         private System.Windows.Forms.Label TypCiasta;
         private System.Windows.Forms.CheckBox cbWgCenyDostawy;
         private System.Windows.Forms.Label lblWgCeny;
-        private System.Windows.Forms.Panel pamPicture;
+        private System.Windows.Forms.Panel panPicture;
         private System.Windows.Forms.PictureBox pictureBox;
         private System.Windows.Forms.Panel panStatus;
-        private System.Windows.Forms.Label lblStatusZamowienia;
+        private System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.ComboBox cbStatus;
         private System.Windows.Forms.Panel panWersja;
         private System.Windows.Forms.ComboBox cbSzablon;

@@ -28,7 +28,7 @@ namespace LorsaZa
         private zest _iNrZest;
         private FormSettingStore frmSettings;
 
-        private string strSQl = "";
+        private string strSQL = "";
         DataTable qFirma = new DataTable();
         DataTable qNaglowek = new DataTable();
         DataTable qSzczegoly = new DataTable();
@@ -206,7 +206,7 @@ namespace LorsaZa
                     // The Fakura column and the GM filter each take the newest cztKartotekaDecyzji
                     // row dated on or before the period's DataDo, so each one reflects the
                     // decision's state at the end of that period.
-                    strSQl = @"SELECT w.OkresSpraw, w.OkresKorygowany, d.NrEwid, ABS(w.Wartosc+w.KwotaVAT) AS Wartosc, w.VAT, NazwaSkladnika=s.Nazwa,  
+                    strSQL = @"SELECT w.OkresSpraw, w.OkresKorygowany, d.NrEwid, ABS(w.Wartosc+w.KwotaVAT) AS Wartosc, w.VAT, NazwaSkladnika=s.Nazwa,  
                                             w.NrWlasnyDokFisk, w.DataDokFisk, w.NrWydrukuFisk,
                                             Fakura=(SELECT TOP 1 Faktura FROM cztKartotekaDecyzji WHERE (UID_Decyzji=w.UID_Decyzji) AND (DataZmiany<=o.DataDo) ORDER BY DataZmiany DESC)
                                             FROM cztWymiary w
@@ -222,9 +222,9 @@ namespace LorsaZa
                     // BETWEEN range. Status index 0 becomes "w.Wartosc>=0" (regular, zero values
                     // included) and any other index becomes "w.Wartosc<0" (corrected). Slot {4} is
                     // the _GM value read in the constructor.
-                    strSQl = string.Format(strSQl, dtpOdDnia.Value.Date.ToString("yyyyMMdd"), dtpDoDnia.Value.Date.ToString("yyyyMMdd"), CurrUID.ToString(), (cbStatus.SelectedIndex == 0 ? ">=0" : "<0"), _GM);
+                    strSQL = string.Format(strSQL, dtpOdDnia.Value.Date.ToString("yyyyMMdd"), dtpDoDnia.Value.Date.ToString("yyyyMMdd"), CurrUID.ToString(), (cbStatus.SelectedIndex == 0 ? ">=0" : "<0"), _GM);
 
-                    if (gReGNETTools.CommonInfo.OpenSQLDataTable(strSQl, out qSzczegoly))
+                    if (gReGNETTools.CommonInfo.OpenSQLDataTable(strSQL, out qSzczegoly))
                     {
                         if (qSzczegoly.Rows.Count>0)
                         { _bolOpen = true; }
