@@ -148,9 +148,9 @@ namespace LorsaZa
             // The file name is used as a prefix. With rptFileName "R", both R.frx and R_kopia.frx
             // are listed.
             if (Directory.Exists(reportPath))
-                foreach (string File in Directory.GetFiles(reportPath, rptFileName + "*.frx"))
+                foreach (string fileName in Directory.GetFiles(reportPath, rptFileName + "*.frx"))
                 {
-                    cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(File));
+                    cbSzablon.Items.Add(Path.GetFileNameWithoutExtension(fileName));
                 }
             // When no template file exists, the bare name is added anyway. This keeps the list
             // non-empty, so SelectedIndex 0 below is always valid.
@@ -232,13 +232,13 @@ namespace LorsaZa
 
                     dvSzczegoly = new DataView( qSzczegoly );
 
-                    using (gReGNETTools.F_PreviewTable frmTableOrders = new gReGNETTools.F_PreviewTable(ref dvSzczegoly))
+                    using (gReGNETTools.F_PreviewTable frmPreviewTable = new gReGNETTools.F_PreviewTable(ref dvSzczegoly))
                     {
-                        frmTableOrders.WindowState = FormWindowState.Maximized;
-                        frmTableOrders.BringToFront();
+                        frmPreviewTable.WindowState = FormWindowState.Maximized;
+                        frmPreviewTable.BringToFront();
                         // Cancelling the review window leaves this method before any data is
                         // registered or output is produced.
-                        if (frmTableOrders.ShowDialog() == DialogResult.Cancel) { return; }
+                        if (frmPreviewTable.ShowDialog() == DialogResult.Cancel) { return; }
                     }
 
                     // dvSzczegoly is passed by ref to the review window, so the report is bound to
